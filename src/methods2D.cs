@@ -132,8 +132,6 @@ namespace mario_2D2
                     if (i is PictureBox && (string)i.Tag == "obstacle" && jump == false)
                     {
 
-                        PictureBox obstaclePictureBox = (PictureBox)i;
-
                         if (Objekt2DPictureBox.Bounds.IntersectsWith(i.Bounds))//collision to other object
                         {
                             // force and jumpValue are value parameters, so these assignments stay
@@ -141,13 +139,13 @@ namespace mario_2D2
                             force = 8;
                             // Snaps the sprite onto the obstacle top, for example an obstacle at
                             // 400 and a sprite 50 high gives Top 350.
-                            Objekt2DPictureBox.Top = obstaclePictureBox.Top - Objekt2DPictureBox.Height;
+                            Objekt2DPictureBox.Top = i.Top - Objekt2DPictureBox.Height;
                             jumpValue = 0;
 
 
                         }
 
-                        obstaclePictureBox.BringToFront();
+                        i.BringToFront();
 
                     }
 
@@ -173,8 +171,6 @@ namespace mario_2D2
                     #region score
                     if (i is PictureBox && (string)i.Tag == "coin")
                     {
-                        PictureBox coin = (PictureBox)i;
-
                         // A coin counts once because it is hidden on collection and hidden coins
                         // are ignored.
                         if (Objekt2DPictureBox.Bounds.IntersectsWith(i.Bounds) && i.Visible == true)
