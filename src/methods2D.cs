@@ -186,10 +186,9 @@ namespace mario_2D2
                     if (i is PictureBox && (string)i.Tag == "enemy")
                     {
                         count++;
-                        // A stomp means the sprite bottom is within 5 pixels below the enemy top
-                        // and the two overlap horizontally; the conditional makes the whole test
-                        // false for a hidden enemy.
-                        if (Objekt2DPictureBox.Bottom >= i.Top && Objekt2DPictureBox.Bounds.Bottom <= (i.Top + 5) && Objekt2DPictureBox.Right >= i.Left && Objekt2DPictureBox.Bounds.Left <= i.Right == true ? i.Visible == true : false)
+                        // A stomp means the sprite bottom is within 5 pixels below the top of a
+                        // visible enemy and the two overlap horizontally.
+                        if (Objekt2DPictureBox.Bottom >= i.Top && Objekt2DPictureBox.Bounds.Bottom <= (i.Top + 5) && Objekt2DPictureBox.Right >= i.Left && Objekt2DPictureBox.Bounds.Left <= i.Right && i.Visible == true)
                         {
                             enemyDownPicture = (PictureBox)i;
                             enemyDownPicture.BringToFront();
