@@ -85,7 +85,7 @@ namespace mario_2D2
         }
         #endregion
 
-        #region createNewFormForm2
+        #region createNewForm
         /// <summary>
         /// Moves play to a new Form1 that carries over level, score and kills; the current form is
         /// only hidden, not closed.

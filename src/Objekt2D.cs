@@ -34,7 +34,7 @@ namespace mario_2D2
         }
         #endregion
 
-        #region ovelaps
+        #region overlaps
         /// <summary>
         /// Built again on every read from the current fields, so changes to Top or Left show up
         /// here.

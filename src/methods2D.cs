@@ -52,7 +52,7 @@ namespace mario_2D2
             enemyDownTimer.Tick += new EventHandler(enemyDownTimer_Tick);
         }
         #endregion
-        #region shifhting
+        #region shifting
         /// <summary>
         /// Drops the stomped enemy 20 pixels per tick until its top leaves the 0 to 900 band, then
         /// hides it and stops; it assumes enemyDownPicture was set before the timer started.
