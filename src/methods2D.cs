@@ -21,7 +21,7 @@ namespace mario_2D2
         public int direction = 2;
         public int moveX = 0;
         public int count = 0;
-        private bool stav = false;
+        private bool movingRight = false;
 
         private Timer enemyDownTimer;
         PictureBox enemyDownPicture;
@@ -239,7 +239,7 @@ namespace mario_2D2
 
                 if (i is PictureBox && (string)i.Tag == "enemy")
                 {
-                    if (stav == false)
+                    if (movingRight == false)
                     {
                         moveX--;
                         i.Left -= 1;
@@ -248,18 +248,18 @@ namespace mario_2D2
                         // Exact equality is needed, because moveX changes by 1 at a time and must
                         // land exactly on -220 or 10 to turn around.
                         if (moveX == -220)
-                            stav = true;
+                            movingRight = true;
                     }
                     // Checked after the left step on purpose, so on the turning call the sprite
                     // steps back at once.
-                    if (stav == true)
+                    if (movingRight == true)
                     {
                         moveX++;
                         i.Left += 1;
 
 
                         if (moveX == 10)
-                            stav = false;
+                            movingRight = false;
                     }
                 }
             }
